@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    public enum Gender
+    {
+        Unknown,
+        Male,
+        Female
+    }
+}
