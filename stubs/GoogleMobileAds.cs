@@ -1,0 +1,7 @@
+// Stand-in for the two Google Mobile Ads types that the ad interfaces in src/doc name; ads are not rebuilt.
+namespace GoogleMobileAds.Api
+{
+    public class AdSize { }
+
+    public class AdRequest { }
+}
