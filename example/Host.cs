@@ -27,13 +27,14 @@ public static class Host
         Engine.AddScene("SplashScreen", Scenes.SplashScreen);
         Engine.AddScene("MainMenu", Scenes.MainMenu);
         Engine.AddScene("Settings", Scenes.Settings);
+        Engine.AddScene("Island", Island.Build);
         Engine.reported.Clear();
         Engine.quit = false;
         Engine.LoadScene("SplashScreen");
         Engine.Frame();
     }
 
-    // click LABEL, press NAME, wait SECONDS
+    // click LABEL, press NAME, wait SECONDS, go NAME
     public static string Execute(string command)
     {
         string[] words = command.Trim().Split(' ', 2);
@@ -56,12 +57,30 @@ public static class Host
             Engine.Run(seconds);
             return Show();
         }
+        else if (words[0] == "go" && GameObject.Find(argument) != null)
+        {
+            Go(GameObject.Find(argument));
+        }
         else
         {
-            return "commands: click LABEL, press NAME, wait SECONDS\n";
+            return "commands: click LABEL, press NAME, wait SECONDS, go NAME\n";
         }
         Engine.Frame();
         return Show();
+    }
+
+    // the player steps up to the object and faces it: the host's stand-in for the joysticks and the camera
+    static void Go(GameObject target)
+    {
+        Transform player = GameObject.FindWithTag("Player").transform;
+        SphereCollider body = target.GetComponentInChildren<SphereCollider>();
+        Vector3 aim = body != null ? body.transform.position + body.transform.rotation * body.center : target.transform.position;
+        Vector3 away = player.position - target.transform.position;
+        away.y = 0f;
+        if (away.magnitude < 0.1f) { away = -player.TransformDirection(Vector3.forward); }
+        player.position = target.transform.position + away.normalized * 1.5f;
+        player.rotation = Quaternion.LookRotation(-away);
+        player.GetChild(0).LookAt(aim);
     }
 
     // not while its image is hidden

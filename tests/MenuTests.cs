@@ -52,4 +52,17 @@ public class MenuTests : Game
         Assert.Contains("[LANGUAGE: ENGLISH]", Do("click JĘZYK: POLSKI"));
         Assert.Contains("scene: MainMenu", Do("click BACK"));
     }
+
+    [Fact]
+    public void NewGameShowsTheLoadingAndLoadsTheIsland()
+    {
+        Host.Start();
+        Do("wait 0.1");
+        GameObject loading = GameObject.Find("MainMenu").GetComponent<MainMenu>().loading;
+        Assert.False(loading.activeSelf);
+        Assert.Contains("scene: Island", Do("click NEW GAME"));
+        Assert.True(loading.activeSelf);
+        Assert.Equal(0, PlayerPrefs.GetInt("Load"));
+        Assert.Equal(100, Stats.health);
+    }
 }

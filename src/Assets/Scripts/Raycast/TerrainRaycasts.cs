@@ -20,6 +20,11 @@ public class TerrainRaycasts : MonoBehaviour
         {"flint"},
         {"krzemień"}
     };
+
+    void Start()
+    {
+        if (PlayerPrefs.GetInt("Lang") != 0) { lang = PlayerPrefs.GetInt("Lang");}
+    }
  
     public void lookAt()
     {

@@ -1,0 +1,35 @@
+using Xunit;
+
+public class CraftingTests : Game
+{
+    [Fact]
+    public void CraftingMakesEquipmentMaterialsStructuresAndToolsAndShowsInRedWhatCantBeMade()
+    {
+        NewGame();
+        Inventory.flint = 1;
+        Inventory.stick = 2;
+        Inventory.rope = 2;
+        Inventory.cutGrass = 22;
+        Inventory.leaves = 14;
+        Inventory.log = 3;
+        Do("press CraftButton");
+        Do("click WEAPONS");
+        Assert.Contains("[<color=red>Machete [1x Stick, 4x Flint]</color>]", Do("wait 0.02"));
+        Assert.Contains("[<color=red>Axe [1x Flint, 2x Stick]</color>]", Do("click Axe"));
+        Assert.Equal(1, Inventory.axe);
+        Assert.Equal(0, Inventory.flint + Inventory.stick);
+        Do("click BACK");
+        Do("click EQUIPMENT");
+        Do("click Straw Hat");
+        Assert.Equal(1, Inventory.strawHat);
+        Do("click BACK");
+        Do("click STRUCTURES");
+        Do("click Campfire");
+        Assert.Equal(1, Inventory.campfire);
+        Do("click BACK");
+        Do("click MATERIALS");
+        Assert.Contains("[<color=red>Rope [6x Cut Grass]</color>]", Do("click Rope"));
+        Assert.Equal(1, Inventory.rope);
+        Assert.Equal(0, Inventory.cutGrass + Inventory.leaves + Inventory.log);
+    }
+}
