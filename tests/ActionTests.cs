@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -86,6 +87,29 @@ public class ActionTests : Game
         Assert.Equal(1, Inventory.rawRabbit);
         Assert.Equal("<b>+1</b> raw rabbit", Info);
         Assert.Equal(2, Engine.Active<Rabbits>().Count());
+    }
+
+    [Fact]
+    public void TheMacheteOnGrassAddsWhatItReportsAndNothingElsewhere()
+    {
+        NewGame();
+        Equipment.hand = 2;
+        Do("press ActionButton");
+        Assert.Equal(100, Inventory.macheteHP);
+        Do("go Grass");
+        Match reported = Match.Empty;
+        int cutGrass = 0;
+        int seeds = 0;
+        for (int i = 0; i < 1000 && !reported.Success; i++)
+        {
+            cutGrass = Inventory.cutGrass;
+            seeds = Inventory.seeds;
+            Do("press ActionButton");
+            reported = Regex.Match(Info, @"<b>\+([1-9]\d*)</b> Cut Grass, <b>\+(\d+)</b> Seeds");
+        }
+        Assert.Equal(int.Parse(reported.Groups[1].Value), Inventory.cutGrass - cutGrass);
+        Assert.Equal(int.Parse(reported.Groups[2].Value), Inventory.seeds - seeds);
+        Assert.True(Inventory.macheteHP < 100);
     }
 
     [Fact]

@@ -8,10 +8,14 @@ public class InventoryTests : Game
     {
         NewGame();
         Inventory.carrot = 2;
+        Inventory.cookedFish = 1;
+        Inventory.cookedFishHP = 70;
         Stats.hunger = 50;
         Stats.sanity = 50;
         Assert.Equal("press: ", Do("press InventoryButton").Split('\n')[2]);
-        Assert.Contains("[Carrot (2) [100%]]", Do("click CONSUMABLES"));
+        string consumables = Do("click CONSUMABLES");
+        Assert.Contains("[Carrot (2) [100%]]", consumables);
+        Assert.Contains("[Cooked Fish (1) [70%]]", consumables);
         Assert.Contains("reported: sound eating", Do("click Carrot"));
         Assert.Equal(1, Inventory.carrot);
         Assert.Equal(58, Stats.hunger);

@@ -31,6 +31,8 @@ public class SaveTests : Game
         Inventory.axe = 1;
         Inventory.axeHP = 40;
         Inventory.log = 5;
+        Inventory.roastedBerries = 3;
+        Inventory.roastedBerriesHP = 70;
         Stats.health = 80;
         Stats.sanity = 60;
         Equipment.head = 1;
@@ -46,6 +48,9 @@ public class SaveTests : Game
         Assert.Equal(1, Inventory.axe);
         Assert.Equal(40, Inventory.axeHP);
         Assert.Equal(5, Inventory.log);
+        Do("wait 0.02");
+        Assert.Equal(3, Inventory.roastedBerries);
+        Assert.Equal(70, Inventory.roastedBerriesHP);
         Assert.Equal(80, Stats.health);
         Assert.Equal(60, Stats.sanity);
         Assert.Equal(1, Equipment.head);

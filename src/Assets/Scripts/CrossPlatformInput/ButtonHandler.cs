@@ -165,6 +165,7 @@ namespace UnityStandardAssets.CrossPlatformInput {
                             }
                         } else if (cut > 0 && seed > 0) {
                             playerI.cutGrass += cut;
+                            playerI.seeds += seed;
                             playerPI.updateInfo(string.Format("<b>+{0}</b> {1}, <b>+{2}</b> {3}", (cut), names[lang, 2], (seed), names[lang, 3]), 10f);
                         } else {
                             if (cut > 0) {
@@ -625,7 +626,7 @@ namespace UnityStandardAssets.CrossPlatformInput {
                     }
                     //consumables slot 10
                     if (playerI.cookedFish > 0) {
-                        if (GUI.Button (new Rect (eqSlot10), string.Format("{0} ({1}) [{2}%]", names[lang, 19], (playerI.cookedFish), playerI.rawFishHP))) {
+                        if (GUI.Button (new Rect (eqSlot10), string.Format("{0} ({1}) [{2}%]", names[lang, 19], (playerI.cookedFish), playerI.cookedFishHP))) {
                             playerI.cookedFish -= 1;
                             player.GetComponent<UnityStandardAssets.Characters.FirstPerson.FirstPersonController>().PlayEatingSound();
                             player.GetComponent<PlayerStats>().health += 6;

@@ -27,7 +27,7 @@ public class SaveGame : MonoBehaviour
 		PlayerPrefs.SetInt ("Berries", player.GetComponent<Inventory>().berries);
 		PlayerPrefs.SetInt ("BerriesHP", player.GetComponent<Inventory>().berriesHP);
 		PlayerPrefs.SetInt ("RoastedBerries", player.GetComponent<Inventory>().roastedBerries);
-		PlayerPrefs.SetInt ("RoastedBierriesHP", player.GetComponent<Inventory>().roastedBerriesHP);
+		PlayerPrefs.SetInt ("RoastedBerriesHP", player.GetComponent<Inventory>().roastedBerriesHP);
 		PlayerPrefs.SetInt ("Carrot", player.GetComponent<Inventory>().carrot);
 		PlayerPrefs.SetInt ("CarrotHP", player.GetComponent<Inventory>().carrotHP);
 		PlayerPrefs.SetInt ("RoastedCarrot", player.GetComponent<Inventory>().roastedCarrot);
