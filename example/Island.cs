@@ -39,6 +39,18 @@ public static class Island
         return rock;
     }
 
+    // a fire's light, which the player is in within its reach
+    static GameObject Glow(GameObject parent)
+    {
+        GameObject glow = Scenes.Make("Light", parent);
+        glow.tag = "Light";
+        SphereCollider reach = glow.AddComponent<SphereCollider>();
+        reach.isTrigger = true;
+        reach.radius = 5f;
+        glow.AddComponent<Light>();
+        return glow;
+    }
+
     // a UI button with its ButtonHandler, pressed down and up
     static GameObject Handler(string name, GameObject parent, string handlerName, string label, GUISkin skin)
     {
@@ -93,6 +105,7 @@ public static class Island
         // prefabs
         GameObject campfire = Scenes.Make("Campfire", null);
         Solid("Fire", campfire, "Campfire", Vector3.zero);
+        Glow(campfire);
         GameObject sapling = Scenes.Make("Sapling", null);
         Sapling growing = sapling.AddComponent<Sapling>();
         growing.tree01 = Tree("Tree01", null, Vector3.zero);
@@ -100,7 +113,7 @@ public static class Island
         growing.tree03 = Tree("Tree03", null, Vector3.zero);
         GameObject standingTorch = Solid("StandingTorch", null, "StandingTorch", Vector3.zero);
         standingTorch.AddComponent<StandingTorch>();
-        Scenes.Make("Light", Scenes.Make("Fire", standingTorch)).AddComponent<Light>();
+        Glow(Scenes.Make("Fire", standingTorch));
         GameObject rabbit = Scenes.Make("Rabbit", null);
         rabbit.tag = "Rabbit_Clone";
         rabbit.AddComponent<Rabbits>();

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's physics: sphere colliders and Physics.Raycast;
+// Stand-in for UnityEngine's physics: sphere colliders, Physics.Raycast and Physics.OverlapSphere;
 // Rigidbody keeps its state only.
 using System;
 using System.Linq;
@@ -43,6 +43,12 @@ namespace UnityEngine
                 }
             }
             return hitInfo.collider != null;
+        }
+
+        // the colliders of active objects that the sphere touches, triggers included
+        public static Collider[] OverlapSphere(Vector3 position, float radius)
+        {
+            return Engine.Active<SphereCollider>().Where(s => Vector3.Distance(s.worldCenter, position) <= s.radius + radius).ToArray();
         }
     }
 

@@ -32,4 +32,23 @@ public class CraftingTests : Game
         Assert.Equal(1, Inventory.rope);
         Assert.Equal(0, Inventory.cutGrass + Inventory.leaves + Inventory.log);
     }
+
+    [Fact]
+    public void CookingWorksBesideACampfireAndNotAwayFromIt()
+    {
+        NewGame();
+        Inventory.berries = 2;
+        Inventory.campfire = 1;
+        Do("press CraftButton");
+        Do("click CONSUMABLES");
+        Assert.Contains("[<color=red>Roasted Berries [1x Berries]</color>]", Do("click Roasted Berries"));
+        Player.GetComponentInChildren<Building>().createObject(2);
+        Assert.Contains("[Roasted Berries [1x Berries]]", Do("wait 0.04"));
+        Do("click Roasted Berries");
+        Assert.Equal(1, Inventory.roastedBerries);
+        Do("go Grass");
+        Do("click Roasted Berries");
+        Assert.Equal(1, Inventory.roastedBerries);
+        Assert.Equal(1, Inventory.berries);
+    }
 }

@@ -107,6 +107,50 @@ public class WorldTests : Game
     }
 
     [Fact]
+    public void AStandingTorchGivesLightNearItAndNoneBurntOut()
+    {
+        NewGame();
+        Inventory.standingTorch = 1;
+        Player.GetComponentInChildren<Building>().createObject(3);
+        Do("wait 0.04");
+        Assert.True(Stats.inLight);
+        Do("go Tree");
+        Assert.False(Stats.inLight);
+        Do("go StandingTorch(Clone)");
+        Assert.True(Stats.inLight);
+        Structures(2).GetChild(0).GetComponent<StandingTorch>().standingTorchHP = 0;
+        Do("wait 0.04");
+        Assert.False(Stats.inLight);
+    }
+
+    [Theory]
+    [InlineData(0, 80)]
+    [InlineData(1, 100)]
+    public void SleepingInTheLightAtNightBringsTheMorningAndSaves(int head, int sanity)
+    {
+        NewGame();
+        Equipment.head = head;
+        Inventory.campfire = 1;
+        Night(210f);
+        Assert.Equal("no button SleepButton\n", Do("press SleepButton"));
+        Player.GetComponentInChildren<Building>().createObject(2);
+        Assert.Contains("press: CraftButton, InventoryButton, ActionButton, SleepButton, PauseButton", Do("wait 0.04"));
+        Do("wait 2.5");
+        Assert.NotEqual("<b>DARKNESS HURTS</b>", Info);
+        Assert.False(Sun.GetComponent<TimeOfDay>().darkness03.activeSelf);
+        Assert.Equal(100, Stats.health);
+        Do("press SleepButton");
+        Assert.Equal(10f, Sun.rotation.eulerAngles.z, 0);
+        Assert.Equal(40, Stats.hunger);
+        Assert.Equal(sanity, Stats.sanity);
+        Assert.Equal(2, World.day);
+        Assert.Equal("Saving...", Info);
+        Assert.Equal(2, PlayerPrefs.GetInt("Day"));
+        Assert.Equal(0, Structures(0).childCount);
+        Assert.Equal(1, World.partOfDay);
+    }
+
+    [Fact]
     public void TheEyeChasesThePlayerAndStrikesWhenItReachesThem()
     {
         PlayerPrefs.SetInt("Vibrate", 1);

@@ -47,6 +47,9 @@ public class PlayerStats : MonoBehaviour
 	{
 		int world_day = world.GetComponent<World>().day;
 
+		inLight = false; //Campfire, StandingTorch
+		foreach(Collider fire in Physics.OverlapSphere(transform.position, 0.5f)){if(fire.gameObject.tag == "Light"){inLight = true;}}
+
 		if(health <= 0) //Player Death
 		{
 			death.gameObject.SetActive(true);
