@@ -57,7 +57,7 @@ public static class Host
             Engine.Run(seconds);
             return Show();
         }
-        else if (words[0] == "go" && GameObject.Find(argument) != null)
+        else if (words[0] == "go" && GameObject.FindWithTag("Player") != null && GameObject.Find(argument) != null)
         {
             Go(GameObject.Find(argument));
         }

@@ -2,7 +2,6 @@
 // placeholders only. Places to go to: the trees, rocks, bushes and flint, TheEyeOfTheIsland, Grass (grass ground)
 // and DeepWater (water deep enough to swim in).
 using UnityEngine;
-using UnityEngine.UI;
 using UnityStandardAssets.Characters.FirstPerson;
 using UnityStandardAssets.CrossPlatformInput;
 

@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 public class InventoryTests : Game
@@ -38,7 +37,7 @@ public class InventoryTests : Game
         Assert.Equal(1, Equipment.chest);
         Do("click Straw Hat");
         Assert.Equal(0, Equipment.head);
-        Assert.Contains("[<color=red>Miner Hat</color>]", Do("click Grass Suit"));
+        Assert.Contains("[Grass Suit [100%]]", Do("click Grass Suit"));
         Assert.Equal(0, Equipment.chest);
     }
 
