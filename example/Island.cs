@@ -46,7 +46,6 @@ public static class Island
         SphereCollider reach = glow.AddComponent<SphereCollider>();
         reach.isTrigger = true;
         reach.radius = 5f;
-        glow.AddComponent<Light>();
         return glow;
     }
 

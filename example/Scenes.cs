@@ -38,7 +38,6 @@ public static class Scenes
     public static void SplashScreen()
     {
         Make("SplashScreen", null).AddComponent<global::SplashScreen>();
-        Placeholder("Logo", null);
     }
 
     public static void MainMenu()
