@@ -23,7 +23,7 @@ namespace UnityEngine
                 prefs = new Dictionary<string, object>();
                 foreach (string[] line in File.Exists(file) ? File.ReadAllLines(file).Select(l => l.Split('\t')) : new string[0][])
                 {
-                    prefs[line[0]] = line[1] == "int" ? int.Parse(line[2]) : float.Parse(line[2], CultureInfo.InvariantCulture);
+                    prefs[line[0]] = line[1] == "int" ? (object)int.Parse(line[2]) : float.Parse(line[2], CultureInfo.InvariantCulture);
                 }
             }
             return prefs;

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -62,5 +63,30 @@ public class SaveTests : Game
         Assert.Equal(1, Structures(1).childCount);
         Assert.Equal(1, Structures(2).childCount);
         Assert.Equal(0, PlayerPrefs.GetInt("Load"));
+    }
+
+    [Fact]
+    public void ASecondStartKeepsTheSettingsAndTheSave()
+    {
+        Host.Start();
+        Do("wait 0.1");
+        Do("click OPTIONS");
+        Do("click VIBRATE: OFF");
+        Do("click LANGUAGE: ENGLISH");
+        Do("click WRÓĆ");
+        Do("click NOWA GRA");
+        Do("go Flint");
+        Press("ActionButton", 2);
+        Do("press PauseButton");
+        Do("click ZAPISZ I WYJDZ");
+        // the game started again: the prefs read afresh from the file the first run wrote
+        string second = PlayerPrefs.file + ".second";
+        File.Copy(PlayerPrefs.file, second, true);
+        PlayerPrefs.file = second;
+        Host.Start();
+        Assert.Contains("reported: vibrate", Host.Show());
+        Assert.Contains("buttons: [KONTYNUUJ] [NOWA GRA]", Do("wait 0.1"));
+        Do("click KONTYNUUJ");
+        Assert.Equal(1, Inventory.flint);
     }
 }
