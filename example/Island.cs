@@ -86,11 +86,14 @@ public static class Island
         GameObject nature = Scenes.Make("Nature", island);
         Tree("Tree", nature, new Vector3(-20f, 0f, 10f));
         Tree("Tree (1)", nature, new Vector3(-25f, 0f, 15f));
+        for (int i = 2; i < 8; i++) { Tree("Tree (" + i + ")", nature, new Vector3(-20f - 5f * i, 0f, 10f + 5f * i)); }
         Rock("Rock", nature, new Vector3(-20f, 0f, -10f));
         Rock("Rock (1)", nature, new Vector3(-25f, 0f, -15f));
         Solid("Bush", nature, "Bush", new Vector3(-15f, 0f, 20f)).AddComponent<Bushes>();
+        Solid("Bush (1)", nature, "Bush", new Vector3(-15f, 0f, 30f)).AddComponent<Bushes>();
         Solid("BushBerries", nature, "BushBerries", new Vector3(-5f, 0f, 20f)).AddComponent<BushesBerries>();
         Solid("Flint", nature, "Flint", new Vector3(-5f, 0f, -20f));
+        for (int i = 1; i < 7; i++) { Solid("Flint (" + i + ")", nature, "Flint", new Vector3(-5f - 5f * i, 0f, -20f - 5f * i)); }
         GameObject structures = Scenes.Make("Structures", island);
         Scenes.Make("Campfires", structures);
         Scenes.Make("Saplings", structures);
