@@ -35,6 +35,11 @@ namespace UnityEngine
             File.WriteAllLines(file, prefs.Select(p => p.Key + "\t" + (p.Value is int ? "int" : "float") + "\t" + Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
         }
 
+        public static bool HasKey(string key)
+        {
+            return Prefs().ContainsKey(key);
+        }
+
         // 0 when unset
         public static int GetInt(string key)
         {

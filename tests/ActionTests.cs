@@ -83,10 +83,14 @@ public class ActionTests : Game
         NewGame();
         Equipment.hand = 5;
         Do("go Rabbit(Clone)");
+        // the one aimed at is hunted, not the first of the name
+        Rabbits away = Engine.Active<Rabbits>().First();
+        away.transform.position += new Vector3(0f, 0f, 50f);
         Press("ActionButton", 8);
         Assert.Equal(1, Inventory.rawRabbit);
         Assert.Equal("<b>+1</b> raw rabbit", Info);
         Assert.Equal(2, Engine.Active<Rabbits>().Count());
+        Assert.Equal(4, away.rabbitHP);
     }
 
     [Fact]

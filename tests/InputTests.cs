@@ -20,6 +20,6 @@ public class InputTests : Game
         action.SetAxisNeutralState();
         Assert.Equal(0f, CrossPlatformInputManager.GetAxis("Action"));
         Do("press InventoryButton");
-        Assert.True(CrossPlatformInputManager.GetButton("Inventory"));
+        Assert.False(CrossPlatformInputManager.GetButton("Inventory"));
     }
 }

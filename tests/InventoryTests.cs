@@ -76,5 +76,20 @@ public class InventoryTests : Game
         Do("click Log");
         Assert.Equal(60, torch.standingTorchHP);
         Assert.Equal(1, Inventory.log);
+        // a second torch of the same name, past Tree (2), and the player back on its far side
+        Do("click BACK");
+        Do("click BACK");
+        Inventory.standingTorch = 1;
+        Do("go Tree (2)");
+        Player.GetComponentInChildren<Building>().createObject(3);
+        Do("go Tree (7)");
+        Do("go Tree (2)");
+        StandingTorch second = Structures(2).GetChild(1).GetComponent<StandingTorch>();
+        second.standingTorchHP = 50;
+        Do("press InventoryButton");
+        Do("click MATERIALS");
+        Do("click Log");
+        Assert.Equal(60, second.standingTorchHP);
+        Assert.Equal(60, torch.standingTorchHP);
     }
 }

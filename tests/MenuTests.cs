@@ -4,16 +4,18 @@ using Xunit;
 public class MenuTests : Game
 {
     [Theory]
-    [InlineData(0)]
-    [InlineData(1)]
-    public void SplashScreenSetsTheVolumeVibratesWhenOnAndLoadsTheMainMenu(int vibrate)
+    [InlineData(0, null)]
+    [InlineData(1, null)]
+    [InlineData(0, 0)]
+    public void SplashScreenSetsTheVolumeVibratesWhenOnAndLoadsTheMainMenu(int vibrate, int? volume)
     {
         PlayerPrefs.SetInt("Vibrate", vibrate);
-        AudioListener.volume = 0;
+        if (volume != null) { PlayerPrefs.SetInt("Volume", volume.Value); }
+        AudioListener.volume = 0.5f;
         Host.Start();
         Assert.Equal(vibrate == 1, Host.Show().Contains("reported: vibrate"));
-        Assert.Equal(1, PlayerPrefs.GetInt("Volume"));
-        Assert.Equal(1f, AudioListener.volume);
+        Assert.Equal(volume ?? 1, PlayerPrefs.GetInt("Volume"));
+        Assert.Equal(volume ?? 1, AudioListener.volume);
         Assert.Contains("scene: SplashScreen", Do("wait 0.02"));
         Assert.Contains("scene: MainMenu", Do("wait 0.04"));
     }

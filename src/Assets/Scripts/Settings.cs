@@ -50,7 +50,7 @@ public class Settings: MonoBehaviour
                 PlayerPrefs.SetInt("Vibrate", 1);
             }
         }
-        if (AudioListener.volume == 1 && PlayerPrefs.GetInt("Volume") == 1)
+        if (AudioListener.volume == 1 || PlayerPrefs.GetInt("Volume") == 1)
         {
             if(GUI.Button(new Rect(audioButton),names[lang, 2]))
             {

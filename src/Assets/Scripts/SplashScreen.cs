@@ -8,7 +8,7 @@ public class SplashScreen : MonoBehaviour
     IEnumerator Start()
     {
         delayTime = 0.05f;
-        if(PlayerPrefs.GetInt("Volume") == 0 && PlayerPrefs.GetInt("Volume") == 1){}else{PlayerPrefs.SetInt("Volume", 1);}
+        if(PlayerPrefs.HasKey("Volume") && (PlayerPrefs.GetInt("Volume") == 0 || PlayerPrefs.GetInt("Volume") == 1)){}else{PlayerPrefs.SetInt("Volume", 1);}
         if(PlayerPrefs.GetInt("Vibrate") == 1){Handheld.Vibrate();}
         AudioListener.volume = PlayerPrefs.GetInt("Volume");
         yield return new WaitForSeconds(delayTime);

@@ -314,7 +314,7 @@ namespace UnityStandardAssets.CrossPlatformInput {
 
 
         public void SetUpState () {
-            if (Name == "Inventory") {
+            if (Name == "Exit") {
             } else {
                 CrossPlatformInputManager.SetButtonUp (Name);
             }
@@ -1273,8 +1273,14 @@ namespace UnityStandardAssets.CrossPlatformInput {
                     if (playerI.minerHat < 1 && playerI.strawHat >= 1 && playerI.rope >= 1 && playerI.torch >= 1 && playerI.goldNugget >= 2) {
                         if (GUI.Button (new Rect (eqSlot02), string.Format("{0} [1x {1}, 1x {2}, 1x {3}, 2x {4}]", names[lang, 27], names[lang, 26], names[lang, 41], names[lang, 51], names[lang, 37]))) {
                             playerI.strawHat -= 1;
+                            if (playerE.head == 1) {
+                                playerE.head = 0;
+                            }
                             playerI.rope -= 1;
                             playerI.torch -= 1;
+                            if (playerE.hand == 6) {
+                                playerE.hand = 0;
+                            }
                             playerI.goldNugget -= 2;
                             playerI.minerHat += 1;
                         }
@@ -1402,6 +1408,9 @@ namespace UnityStandardAssets.CrossPlatformInput {
                     if (playerI.standingTorch < 5 && playerI.torch >= 1 && playerI.cutGrass >= 2 && playerI.stick >= 2) {
                         if (GUI.Button (new Rect (eqSlot02), string.Format("{0} [1x {1}, 2x {2}, 2x {3}]", names[lang, 45], names[lang, 51], names[lang, 33], names[lang, 39]))) {
                             playerI.torch -= 1;
+                            if (playerE.hand == 6) {
+                                playerE.hand = 0;
+                            }
                             playerI.cutGrass -= 2;
                             playerI.stick -= 2;
                             playerI.standingTorch += 1;

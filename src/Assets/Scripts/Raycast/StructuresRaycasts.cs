@@ -21,7 +21,7 @@ public class StructuresRaycasts : MonoBehaviour
             if (hit.collider.gameObject.tag == "StandingTorch")
             {
                 whatCan = 1;
-                standingTorch = GameObject.Find(hit.collider.gameObject.name).GetComponent<StandingTorch>();
+                standingTorch = hit.collider.gameObject.GetComponent<StandingTorch>();
                 if (action)
                 {
                     standingTorch.standingTorchHP = standingTorch.standingTorchHP + value;

@@ -95,7 +95,7 @@ public class TerrainRaycasts : MonoBehaviour
             if (hit.collider.gameObject.tag == "Rabbit")  // "odezwij się" - jeżeli jesteś królikiem...
             {
                 whatCan = 6;
-                rabbit = GameObject.Find(hit.collider.gameObject.name).GetComponentInParent<Rabbits>();
+                rabbit = hit.collider.gameObject.GetComponentInParent<Rabbits>();
                 if (action)
                 {
                     rabbit.rabbitHP--;
