@@ -1,4 +1,4 @@
-// Stand-in for the two Google Mobile Ads types that the ad interfaces in src/doc name; ads are not rebuilt.
+// Stand-in for the two Google Mobile Ads types that the ad interfaces in src/Assets/Plugins/GoogleMobileAds name; ads are not rebuilt.
 namespace GoogleMobileAds.Api
 {
     public class AdSize { }
