@@ -242,12 +242,12 @@ public class LoadGame : MonoBehaviour {
 
 		world.transform.GetChild(0).gameObject.GetComponent<Transform>().Rotate(new Vector3(0,0,PlayerPrefs.GetFloat("SunPosZ")));
 
-		// OBJECT* :: CAMPCIRES
-		for(int campcireNumber = 0; campcireNumber<PlayerPrefs.GetInt("Campfires"); campcireNumber++){
+		// OBJECT* :: CAMPFIRES
+		for(int campfireNumber = 0; campfireNumber<PlayerPrefs.GetInt("Campfires"); campfireNumber++){
 
-			Vector3 campcirePos = new Vector3(PlayerPrefs.GetFloat("Campfire0"+campcireNumber+"X"), PlayerPrefs.GetFloat("Campfire0"+campcireNumber+"Y"), PlayerPrefs.GetFloat("Campfire0"+campcireNumber+"Z"));
+			Vector3 campfirePos = new Vector3(PlayerPrefs.GetFloat("Campfire0"+campfireNumber+"X"), PlayerPrefs.GetFloat("Campfire0"+campfireNumber+"Y"), PlayerPrefs.GetFloat("Campfire0"+campfireNumber+"Z"));
 
-			GameObject createCampfire =  (GameObject)Instantiate(campfire, campcirePos, Quaternion.identity);
+			GameObject createCampfire =  (GameObject)Instantiate(campfire, campfirePos, Quaternion.identity);
 
 			createCampfire.transform.parent = islandStructures.transform.GetChild(0);
 
