@@ -59,7 +59,7 @@ namespace UnityEngine
         public static IEnumerable<T> Active<T>()
         {
             return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>())
-                .Where(c => !((object)c is Behaviour behaviour) || behaviour.enabled).ToList();
+                .Where(c => !(c is Behaviour behaviour) || behaviour.enabled).ToList();
         }
 
         // the host clicks the GUI button with this label in the next frame
